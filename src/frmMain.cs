@@ -1681,9 +1681,9 @@ namespace LantaTor
                 }
 
                 // Filter size uses the acting focal length, so a reducer or Barlow changes it. A
-                // -1 error result is formatted like any other value.
+                // 0 error result is formatted like any other value.
                 filterSize = scopeCalcs.calcFilterMinSize(gTelescopeAperture, gTelescopeActingFocalLength, gCurrFilterSizeDiagonal, double.Parse(txtCCDtoFilterDistance.Text));
-                // The "#.0" format shows -1 as "-1.0" and drops the leading zero for values below
+                // The "#.0" format shows 0 as ".0" and drops the leading zero for values below
                 // 1.
                 txtMinFilterSize.Text = filterSize.ToString("#.0");
 

@@ -49,7 +49,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
+                VALRILINLibrary.ValrilinMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -78,7 +78,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
+                VALRILINLibrary.ValrilinMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -104,7 +104,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
+                VALRILINLibrary.ValrilinMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -113,12 +113,12 @@ namespace LantaTor
             try
             {
                 string msg = "Data Error, please change value or cancel editing via the Escape Key. \r\n\r\nError Text: " + e.Exception.Message;
-                AWBLibrary.AwbMsg.MsgOK(msg, "AWB Scope Calculations");
+                VALRILINLibrary.ValrilinMsg.MsgOK(msg, "AWB Scope Calculations");
                 e.ThrowException = false;
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
+                VALRILINLibrary.ValrilinMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -142,7 +142,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
+                VALRILINLibrary.ValrilinMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -161,7 +161,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
+                VALRILINLibrary.ValrilinMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
             return false;
         }
@@ -181,7 +181,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
+                VALRILINLibrary.ValrilinMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
             return false;
         }
@@ -217,7 +217,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
+                VALRILINLibrary.ValrilinMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
             return false;
         }
@@ -253,7 +253,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
+                VALRILINLibrary.ValrilinMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
             return false;
         }
@@ -266,7 +266,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
+                VALRILINLibrary.ValrilinMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -277,18 +277,18 @@ namespace LantaTor
                 this.Validate();
                 if (this.DoesGridHaveErrors())
                 {
-                    AWBLibrary.AwbMsg.MsgOK("Correct errors before attempting a save", "AWB Scope Calculations");
+                    VALRILINLibrary.ValrilinMsg.MsgOK("Correct errors before attempting a save", "AWB Scope Calculations");
                 }
                 else
                 {
                     string xmlFileName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\LantaTor\\telescopes.xml";
                     this.DataSetTelescopesList.WriteXml(xmlFileName);
-                    AWBLibrary.AwbMsg.MsgOK("All changes saved", "AWB Scope Calculations");
+                    VALRILINLibrary.ValrilinMsg.MsgOK("All changes saved", "AWB Scope Calculations");
                 }
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgOK(ex.Message, "AWB Scope Calculations");
+                VALRILINLibrary.ValrilinMsg.MsgOK(ex.Message, "AWB Scope Calculations");
             }
         }
 
@@ -317,14 +317,14 @@ namespace LantaTor
             {
                 if (this.TelescopesDataGridView.Rows.Count == 2)
                 {
-                    AWBLibrary.AwbMsg.MsgOK("You cannot delete the last record, at least one telescope must be defined", "AWB Scope Calculations");
+                    VALRILINLibrary.ValrilinMsg.MsgOK("You cannot delete the last record, at least one telescope must be defined", "AWB Scope Calculations");
                     return;
                 }
                 this.TelescopesDataGridView.Rows.RemoveAt(((DataGridViewBand)this.TelescopesDataGridView.CurrentRow).Index);
             }
             catch (Exception ex)
             {
-                AWBLibrary.AwbMsg.MsgOK(ex.Message, "AWB Scope Calculations");
+                VALRILINLibrary.ValrilinMsg.MsgOK(ex.Message, "AWB Scope Calculations");
             }
         }
 

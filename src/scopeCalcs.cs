@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using AWBLibrary;
+using VALRILINLibrary;
 
 namespace LantaTor
 {
@@ -18,7 +18,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AwbMsg.MsgFatal(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                ValrilinMsg.MsgFatal(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -33,7 +33,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AwbMsg.MsgFatal(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                ValrilinMsg.MsgFatal(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
         public static void FocalReducerNewFR(int pCurrTelescopeAperture, int pDistanceToCCD, int pFocalreducerFocalLength, float pScopeFocalRatio, ref double pNewScopeFR, ref double pNewScopeFL)
@@ -47,7 +47,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AwbMsg.MsgFatal(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                ValrilinMsg.MsgFatal(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
 
@@ -70,7 +70,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AwbMsg.MsgFatal(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                ValrilinMsg.MsgFatal(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
         }
         public static double calcFilterMinSize(double pScopeAperture, double pScopeFocalLength, double pScopeCCDdiaganol, double pScopeCCDtoFilterDistance)
@@ -86,7 +86,7 @@ namespace LantaTor
             }
             catch (Exception ex)
             {
-                AwbMsg.MsgFatal(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
+                ValrilinMsg.MsgFatal(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
                 return 0;
             }
 
