@@ -915,11 +915,11 @@ namespace LantaTor
             {
                 // With UseShellExecute on, the text is passed to the Windows shell to open.
                 using (var myProcess = new System.Diagnostics.Process() {
-                    StartInfo = new System.Diagnostics.ProcessStartInfo("www.stargazer-tools.example")
+                    StartInfo = ShellStartInfo(new System.Diagnostics.ProcessStartInfo("www.stargazer-tools.example")
                     {
                         UseShellExecute = true,
                         Verb = "open"
-                    }
+                    })
                 })
                 {
                     myProcess.Start();
@@ -1471,11 +1471,11 @@ namespace LantaTor
                 // directory.
                 using (var myProcess = new System.Diagnostics.Process
                 {
-                    StartInfo = new System.Diagnostics.ProcessStartInfo("LantaTorHelp.pdf")
+                    StartInfo = ShellStartInfo(new System.Diagnostics.ProcessStartInfo("LantaTorHelp.pdf")
                     {
                         UseShellExecute = true,
                         Verb = "open"
-                    }
+                    })
                 })
                 {
                     myProcess.Start();
@@ -1486,6 +1486,17 @@ namespace LantaTor
             {
                 ValrilinMsg.MsgFatal(ex.Message, System.Reflection.MethodBase.GetCurrentMethod().Name);
             }
+        }
+
+        // Mono's shell execute on Linux gives up before it reaches xdg-open, so there the file or
+        // site is handed to xdg-open itself.
+        private static System.Diagnostics.ProcessStartInfo ShellStartInfo(System.Diagnostics.ProcessStartInfo pShellInfo)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix)
+            {
+                return pShellInfo;
+            }
+            return new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + pShellInfo.FileName + "\"") { UseShellExecute = false };
         }
 
         private void SetGroupBoxLabels(bool pClear)
