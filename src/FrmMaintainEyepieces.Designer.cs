@@ -38,6 +38,8 @@ namespace LantaTor
             EyepiecesDataGridView.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(EyepiecesDataGridView_CellEnter);
             EyepiecesDataGridView.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(EyepiecesDataGridView_CellValidating);
             EyepiecesDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(EyepiecesDataGridView_DataError);
+            EyepiecesDataGridView.RowValidating += new System.Windows.Forms.DataGridViewCellCancelEventHandler(EyepiecesDataGridView_RowValidating);
+            EyepiecesDataGridView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(GridEdit.CommitNewRow);
             txtHelp = new System.Windows.Forms.TextBox();
             btnSave = new System.Windows.Forms.Button();
             btnSave.Click += new System.EventHandler(BtnSave_Click);

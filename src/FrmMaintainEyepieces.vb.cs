@@ -391,7 +391,7 @@ namespace LantaTor
                 foreach (DataGridViewCell currCell in currRow.Cells)
                 {
                     // Only cell error text is checked here. Row error text is not examined.
-                    if ((currCell.ErrorText.Length > 0))
+                    if (!string.IsNullOrEmpty(currCell.ErrorText))
                     {
                         hasErrors = true;
                         break;

@@ -64,6 +64,8 @@ public partial class frmMaintainCCDs : System.Windows.Forms.Form
             CCDDataGridView.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(CcdDataGridView_CellEnter);
             CCDDataGridView.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(CcdDataGridView_CellValidating);
             CCDDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(CcdDataGridView_DataError);
+            CCDDataGridView.RowValidating += new System.Windows.Forms.DataGridViewCellCancelEventHandler(CcdDataGridView_RowValidating);
+            CCDDataGridView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(GridEdit.CommitNewRow);
             // 
             // DataSetCCD
             // 

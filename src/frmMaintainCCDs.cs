@@ -176,10 +176,10 @@ public partial class frmMaintainCCDs : Form
             CCDDataGridView.Rows[e.RowIndex].ErrorText = null;
             DataGridViewCell Make = CurrentRow.Cells[CCDDataGridView.Columns["make"].Index];
             DataGridViewCell Description = CurrentRow.Cells[CCDDataGridView.Columns["description"].Index];
-            DataGridViewCell PixelSizeX = CurrentRow.Cells[CCDDataGridView.Columns["pixelSizeX"].Index];
-            DataGridViewCell PixelSizeY = CurrentRow.Cells[CCDDataGridView.Columns["pixelSizeY"].Index];
-            DataGridViewCell ChipSizeX = CurrentRow.Cells[CCDDataGridView.Columns["chipSizeX"].Index];
-            DataGridViewCell ChipSizeY = CurrentRow.Cells[CCDDataGridView.Columns["chipSizeY"].Index];
+            DataGridViewCell PixelSizeX = CurrentRow.Cells[CCDDataGridView.Columns["pixelsizex"].Index];
+            DataGridViewCell PixelSizeY = CurrentRow.Cells[CCDDataGridView.Columns["pixelsizey"].Index];
+            DataGridViewCell ChipSizeX = CurrentRow.Cells[CCDDataGridView.Columns["chipsizex"].Index];
+            DataGridViewCell ChipSizeY = CurrentRow.Cells[CCDDataGridView.Columns["chipsizey"].Index];
             DataGridViewCell DiagonalSize = CurrentRow.Cells[CCDDataGridView.Columns["diagonalsize"].Index];
 
             // The || operators stop at the first failing check. Only that cell and the row get new
@@ -479,7 +479,7 @@ public partial class frmMaintainCCDs : Form
         {
             foreach (DataGridViewCell Cell in CurrentRow.Cells)
             {
-                if (Cell.ErrorText.Length > 0)
+                if (!string.IsNullOrEmpty(Cell.ErrorText))
                 {
                     strFoundError = true;
                     break;

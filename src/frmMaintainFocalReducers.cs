@@ -58,6 +58,8 @@ namespace LantaTor
             FOCAL_REDUCERDataGridView.CellEnter += new DataGridViewCellEventHandler(Focal_REDUCERDataGridView_CellEnter);
             FOCAL_REDUCERDataGridView.CellValidating += new DataGridViewCellValidatingEventHandler(Focal_REDUCERDataGridView_CellValidating);
             FOCAL_REDUCERDataGridView.DataError += new DataGridViewDataErrorEventHandler(Focal_REDUCERDataGridView_DataError);
+            FOCAL_REDUCERDataGridView.RowValidating += new DataGridViewCellCancelEventHandler(Focal_REDUCERDataGridView_RowValidating);
+            FOCAL_REDUCERDataGridView.CellEndEdit += new DataGridViewCellEventHandler(GridEdit.CommitNewRow);
             txtHelp = new TextBox();
             btnSave = new Button();
             btnSave.Click += new EventHandler(BtnSave_Click);
@@ -498,13 +500,13 @@ namespace LantaTor
         {
             // Iterate through the rows and cells all cells must have an empty string
             bool hasErrors = false;
-            // ErrorText that was set to null reads back as an empty string, so Length does not
-            // throw on cleared cells. The blank new-row line is scanned too.
+            // ErrorText that was set to null reads back as null under Mono, so a cleared cell is
+            // tested with IsNullOrEmpty. The blank new-row line is scanned too.
             foreach (DataGridViewRow row in FOCAL_REDUCERDataGridView.Rows)
             {
                 foreach (DataGridViewCell cell in row.Cells)
                 {
-                    if (cell.ErrorText.Length > 0)
+                    if (!string.IsNullOrEmpty(cell.ErrorText))
                     {
                         hasErrors = true;
                         break;

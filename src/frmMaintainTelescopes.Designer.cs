@@ -299,7 +299,7 @@ namespace LantaTor
             {
                 foreach (DataGridViewCell dataGridViewCell in dataGridViewRow.Cells)
                 {
-                    if (dataGridViewCell.ErrorText.Length > 0)
+                    if (!string.IsNullOrEmpty(dataGridViewCell.ErrorText))
                     {
                         result = true;
                         break;
@@ -354,6 +354,7 @@ namespace LantaTor
             this.TelescopesDataGridView.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.TelescopesDataGridView_CellValidating);
             this.TelescopesDataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.TelescopesDataGridView_DataError);
             this.TelescopesDataGridView.RowValidating += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.TelescopesDataGridView_RowValidating);
+            this.TelescopesDataGridView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(GridEdit.CommitNewRow);
             this.txtHelp = new System.Windows.Forms.TextBox();
             this.DataSetTelescopesList = new System.Data.DataSet();
             this.btnDelete = new System.Windows.Forms.Button();

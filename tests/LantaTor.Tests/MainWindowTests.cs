@@ -9,8 +9,6 @@ namespace LantaTor.Tests;
 
 public class MainWindowTests
 {
-    private const string OkTitle = "VALRILIN ScopeCalculations - VALRILIN Scope Calculations";
-
     /// <summary>Types a telescope's aperture and focal ratio and calculates; no box may show.</summary>
     private static void Scope(frmMain main, string aperture, string fratio)
     {
@@ -40,7 +38,7 @@ public class MainWindowTests
             Assert.Empty(Ui.Click(main, "btnClearScopeData"));
             Assert.Equal(("", "Eyepiece"), (Ui.Text(main, "txtDawesLimit"), Ui.Text(main, "gbEyepiece")));
             Ui.Type(main, "txtScopeAperture", "200");
-            Assert.Equal(new[] { OkTitle + ": Select a telescope in the list OR enter values for aperture and focal ratio" }, Ui.Click(main, "btnCalcCoreData"));
+            Assert.Equal(new[] { "Select a telescope in the list OR enter values for aperture and focal ratio" }, Ui.Click(main, "btnCalcCoreData"));
             Assert.Equal("", Ui.Text(main, "txtFocalLength"));
         });
     }
@@ -71,7 +69,7 @@ public class MainWindowTests
             Assert.Equal(("5.0", "1000"), (Ui.Text(main, "txtFRScopesNewFocalRatio"), Ui.Text(main, "txtFRScopesNewFL")));
 
             Ui.Pick(main, "cmbBarlow", 1); // 2x
-            Assert.Equal(new[] { OkTitle + ": Select a Focal Reducer or a Barlow, not both" }, Ui.Click(main, "cmdCalcFocalReducer"));
+            Assert.Equal(new[] { "Select a Focal Reducer or a Barlow, not both" }, Ui.Click(main, "cmdCalcFocalReducer"));
             Assert.Empty(Ui.Click(main, "btnClearFocalReducer"));
             Ui.Pick(main, "cmbBarlow", 1);
             Assert.Empty(Ui.Click(main, "cmdCalcFocalReducer"));
@@ -213,23 +211,23 @@ public class MainWindowTests
         {
             var main = Ui.OpenMain();
             foreach (var button in new[] { "btnCalcEyepieceData", "btnCCDCalculate", "btnCalculateEpProjection", "btnFilterSizeCalc", "cmdCalcFocalReducer" })
-                Assert.Equal(new[] { OkTitle + ": Calculate your telescope's Focal Length above first" }, Ui.Click(main, button));
+                Assert.Equal(new[] { "Calculate your telescope's Focal Length above first" }, Ui.Click(main, button));
 
             Scope(main, "200", "5");
             Ui.Pick(main, "cmbEyepices", 1);
             Ui.Type(main, "txtEyepieceFL", "25");
             Ui.Type(main, "txtEyepiceFOV", "50");
-            Assert.Equal(new[] { OkTitle + ": Select an eyepiece in the list OR enter values in the two fields" }, Ui.Click(main, "btnCalcEyepieceData"));
+            Assert.Equal(new[] { "Select an eyepiece in the list OR enter values in the two fields" }, Ui.Click(main, "btnCalcEyepieceData"));
             Assert.Equal("", Ui.Text(main, "txtMag"));
 
             Ui.Type(main, "txtCCDPixelSizeX", "5.4");
-            Assert.Equal(new[] { OkTitle + ": Select a CCD OR enter X and Y pixel size and X and Y chip size" }, Ui.Click(main, "btnCCDCalculate"));
+            Assert.Equal(new[] { "Select a CCD OR enter X and Y pixel size and X and Y chip size" }, Ui.Click(main, "btnCCDCalculate"));
             Ui.Type(main, "txtEyepieceProjectionFL", "25");
-            Assert.Equal(new[] { OkTitle + ": Enter the eyepiece distance to the CCD" }, Ui.Click(main, "btnCalculateEpProjection"));
+            Assert.Equal(new[] { "Enter the eyepiece distance to the CCD" }, Ui.Click(main, "btnCalculateEpProjection"));
             Ui.Type(main, "txtCCDdiaganolSize", "15");
-            Assert.Equal(new[] { OkTitle + ": Enter the distance from the CCD to the filter in mm" }, Ui.Click(main, "btnFilterSizeCalc"));
+            Assert.Equal(new[] { "Enter the distance from the CCD to the filter in mm" }, Ui.Click(main, "btnFilterSizeCalc"));
             Ui.Type(main, "txtFRFocalLength", "200");
-            Assert.Equal(new[] { OkTitle + ": Enter the focal reducer distance to the CCD" }, Ui.Click(main, "cmdCalcFocalReducer"));
+            Assert.Equal(new[] { "Enter the focal reducer distance to the CCD" }, Ui.Click(main, "cmdCalcFocalReducer"));
         });
     }
 }

@@ -20,6 +20,8 @@ internal static class Ui
 {
     private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
 
+    private static int depth;
+
     internal static readonly string ConfigHome = Path.Combine(Path.GetTempPath(), "LantaTorTests" + Guid.NewGuid().ToString("N"));
 
     internal static string ListFolder => Path.Combine(ConfigHome, "LantaTor");
@@ -82,29 +84,35 @@ internal static class Ui
 
     /// <summary>
     /// Runs the action; each modal form that opens meanwhile is handed to onModal, then closed.
-    /// Returns each one's title and, for a message box, its text as "title: text".
+    /// Returns each one's title, or for a message box its text.
     /// </summary>
     internal static List<string> WithModals(Action action, Action<Form> onModal = null)
     {
         var seen = new List<string>();
-        var handled = new HashSet<Form>();
+        Exception failure = null;
+        int level = ++depth;
+        var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
         var timer = new System.Windows.Forms.Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
+            if (level != depth) return; // an inner call is waiting for its own forms
             foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !handled.Contains(f)).ToList())
             {
                 handled.Add(f);
-                timer.Stop();
                 var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f);
-                seen.Add(text is null ? f.Text : f.Text + ": " + text);
-                if (text is null) onModal?.Invoke(f);
+                seen.Add(text is null ? f.Text : text.ToString());
+                try
+                {
+                    if (text is null && onModal is not null) seen.AddRange(WithModals(() => onModal(f)));
+                }
+                catch (Exception ex) { failure ??= ex; }
                 f.Close();
-                timer.Start();
             }
         };
         timer.Start();
         try { action(); }
-        finally { timer.Stop(); timer.Dispose(); }
+        finally { timer.Stop(); timer.Dispose(); depth--; }
+        if (failure is not null) throw new Exception(failure.Message, failure);
         return seen;
     }
 }
