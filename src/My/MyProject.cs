@@ -22,7 +22,6 @@ internal sealed class MyApplication : WindowsFormsApplicationBase
 {
     public MyApplication()
     {
-        IsSingleInstance = false;
         EnableVisualStyles = true;
         SaveMySettingsOnExit = true;
         ShutdownStyle = ShutdownMode.AfterMainFormCloses;
