@@ -9,11 +9,8 @@ namespace LantaTor.Tests;
 public class ListDialogTests
 {
     /// <summary>Opens a Reference Data item's dialog; work runs on the open dialog, which is then closed.</summary>
-    private static System.Collections.Generic.List<string> Maintain(frmMain main, string item, Action<Form> work)
-    {
-        var menu = (ToolStripMenuItem)Ui.Find<MenuStrip>(main, "MenuStrip1").Items.Find("ReferenceDataToolStripMenuItem", false).Single();
-        return Ui.WithModals(() => menu.DropDownItems.Find(item, false).Single().PerformClick(), work);
-    }
+    private static System.Collections.Generic.List<string> Maintain(frmMain main, string item, Action<Form> work) =>
+        Ui.WithModals(() => Ui.MenuItem(main, item).PerformClick(), work);
 
     /// <summary>Types text into a cell as a user does, and leaves the edit.</summary>
     private static void Edit(DataGridView grid, int row, string column, string text)

@@ -192,8 +192,7 @@ public class MainWindowTests
         Ui.Run(() =>
         {
             var main = Ui.OpenMain();
-            var help = Ui.Find<MenuStrip>(main, "MenuStrip1").Items.Find("HelpToolStripMenuItem", false).Single() as ToolStripMenuItem;
-            ToolStripItem Item(string name) => help.DropDownItems.Find(name, false).Single();
+            ToolStripItem Item(string name) => Ui.MenuItem(main, name);
 
             Assert.Equal(new[] { "About VALRILIN Scope Calculations" }, Ui.WithModals(() => Item("AboutToolStripMenuItem").PerformClick()));
             Assert.Empty(Ui.WithModals(() => Item("HelpToolStripMenuItem1").PerformClick()));

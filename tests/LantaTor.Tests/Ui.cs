@@ -73,6 +73,10 @@ internal static class Ui
     internal static T Find<T>(Control parent, string name) where T : Control =>
         (T)parent.Controls.Find(name, true).Single();
 
+    /// <summary>An item of one of the main window's menus.</summary>
+    internal static ToolStripItem MenuItem(Form main, string name) =>
+        Find<MenuStrip>(main, "MenuStrip1").Items.OfType<ToolStripMenuItem>().SelectMany(menu => menu.DropDownItems.Find(name, false)).Single();
+
     internal static string Text(Control parent, string name) => Find<Control>(parent, name).Text;
 
     internal static void Type(Control parent, string name, string text) => Find<Control>(parent, name).Text = text;
