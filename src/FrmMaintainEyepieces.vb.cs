@@ -345,9 +345,9 @@ namespace LantaTor
                     ValrilinMsg.MsgOK("You cannot delete the last record, at least one eyepiece must be defined", "VALRILIN Scope Calculations");
                     return;
                 }
-                // Deleting the row from the grid also removes it from the bound table, so the next
+                // Deleting the current row's bound row removes it from the table, so the next
                 // WriteXml leaves it out.
-                EyepiecesDataGridView.Rows.RemoveAt(EyepiecesDataGridView.CurrentRow.Index);
+                ((System.Data.DataRowView)EyepiecesDataGridView.CurrentRow.DataBoundItem).Delete();
             }
             catch (Exception ex)
             {
@@ -368,6 +368,7 @@ namespace LantaTor
                     return;
                 }
 
+                GridEdit.DropBlankRows(DataSetEyepieces.Tables["row"]);
                 string fileSpec = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LantaTor\eyepieces.xml";
                 // This writes to the same path Load reads from, so the two paths must stay
                 // identical.

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using VALRILINLibrary;
@@ -28,6 +29,22 @@ internal static class GridEdit
         catch (Exception ex)
         {
             ValrilinMsg.MsgFatal(ex.Message, MethodBase.GetCurrentMethod().Name);
+        }
+    }
+
+    /// <summary>
+    /// Mono's grid adds blank rows to the bound table each time the current cell enters the
+    /// new-row line and leaves it, where .NET cancels a new row that the user never typed into.
+    /// Before a save, the rows that hold no value are dropped, so the file never keeps them.
+    /// </summary>
+    internal static void DropBlankRows(DataTable rows)
+    {
+        foreach (DataRow row in rows.Select())
+        {
+            if (Array.TrueForAll(row.ItemArray, value => value is DBNull))
+            {
+                row.Delete();
+            }
         }
     }
 }

@@ -429,9 +429,10 @@ public partial class frmMaintainCCDs : Form
             }
             else
             {
-                // Removing the new-row placeholder or having no current row throws, and the catch
+                // Deleting the current row's bound row removes it from the table, and the grid
+                // follows. A row with nothing bound, or no current row, throws, and the catch
                 // reports it. The file changes only when Save is pressed.
-                CCDDataGridView.Rows.RemoveAt(CCDDataGridView.CurrentRow.Index);
+                ((System.Data.DataRowView)CCDDataGridView.CurrentRow.DataBoundItem).Delete();
             }
         }
         catch (Exception ex)
@@ -453,6 +454,7 @@ public partial class frmMaintainCCDs : Form
                 return;
             }
 
+            GridEdit.DropBlankRows(DataSetCCD.Tables["row"]);
             // This must stay the same path that the Load handler reads.
             string strFilePathAndName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LantaTor\CCD.xml";
             // The whole data set is written over the file, so rows removed in the grid are left

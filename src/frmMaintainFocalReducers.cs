@@ -454,9 +454,9 @@ namespace LantaTor
                     return;
                 }
 
-                // The bound data row is deleted with the grid row. Nothing reaches the file until
-                // Save All Changes is pressed.
-                FOCAL_REDUCERDataGridView.Rows.RemoveAt(FOCAL_REDUCERDataGridView.CurrentRow.Index);
+                // Deleting the current row's bound data row removes the grid row with it. Nothing
+                // reaches the file until Save All Changes is pressed.
+                ((DataRowView)FOCAL_REDUCERDataGridView.CurrentRow.DataBoundItem).Delete();
             }
             catch (Exception ex)
             {
@@ -484,6 +484,7 @@ namespace LantaTor
                 appDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LantaTor\";
                 xmlFileName = appDir + xmlFileName;
 
+                GridEdit.DropBlankRows(DataSetFR.Tables["row"]);
                 // WriteXml replaces the whole file with the current rows. Rows deleted in the grid
                 // are not written.
                 DataSetFR.WriteXml(xmlFileName);

@@ -282,6 +282,7 @@ namespace LantaTor
                 else
                 {
                     string xmlFileName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\LantaTor\\telescopes.xml";
+                    GridEdit.DropBlankRows(this.DataSetTelescopesList.Tables["row"]);
                     this.DataSetTelescopesList.WriteXml(xmlFileName);
                     VALRILINLibrary.ValrilinMsg.MsgOK("All changes saved", "AWB Scope Calculations");
                 }
@@ -320,7 +321,7 @@ namespace LantaTor
                     VALRILINLibrary.ValrilinMsg.MsgOK("You cannot delete the last record, at least one telescope must be defined", "AWB Scope Calculations");
                     return;
                 }
-                this.TelescopesDataGridView.Rows.RemoveAt(((DataGridViewBand)this.TelescopesDataGridView.CurrentRow).Index);
+                ((DataRowView)this.TelescopesDataGridView.CurrentRow.DataBoundItem).Delete();
             }
             catch (Exception ex)
             {

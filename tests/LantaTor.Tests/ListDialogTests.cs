@@ -36,6 +36,26 @@ public class ListDialogTests
 
     private static string ListFile(string name) => File.ReadAllText(Path.Combine(Ui.ListFolder, name));
 
+    /// <summary>
+    /// Enters the new-row line and leaves it without typing, then deletes the middle row (row 1),
+    /// as a user may before saving.
+    /// </summary>
+    private static void PassNewRowLineAndDeleteRowOne(Form dialog, DataGridView grid)
+    {
+        grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+        grid.CurrentCell = grid.Rows[1].Cells[0];
+        Assert.Empty(Ui.Click(dialog, "btnDelete"));
+    }
+
+    /// <summary>The saved list holds this many rows, none of them blank, and not the deleted one.</summary>
+    private static void AssertSavedRows(string name, int count, string deleted)
+    {
+        var file = ListFile(name);
+        Assert.DoesNotContain("<row />", file);
+        Assert.Equal(count, file.Split(new[] { "<row>" }, StringSplitOptions.None).Length - 1);
+        Assert.DoesNotContain(deleted, file);
+    }
+
     [Fact]
     public void TelescopeAddedInItsDialogIsSavedAndCanBeCalculated()
     {
@@ -52,13 +72,15 @@ public class ListDialogTests
                 Edit(grid, row, "aperture", "254");
                 Edit(grid, row, "fratio", "4.7");
                 Assert.Equal("Enter the focal ratio", Ui.Text(dialog, "txtHelp"));
+                PassNewRowLineAndDeleteRowOne(dialog, grid);
                 Assert.Equal(new[] { "All changes saved" }, Ui.Click(dialog, "btnSave"));
             });
             Assert.Equal(new[] { "MaintainTelescopes" }, shown);
             Assert.Contains("<model>SkyQuest XT10</model>", ListFile("telescopes.xml"));
+            AssertSavedRows("telescopes.xml", 4, "Explorer 200P");
             var combo = Ui.Find<ComboBox>(main, "cmbTelescopes");
-            Assert.Equal("Orion SkyQuest XT10, Aperture=254mm, fr=4.7", combo.Items[5]);
-            combo.SelectedIndex = 5;
+            Assert.Equal("Orion SkyQuest XT10, Aperture=254mm, fr=4.7", combo.Items[4]);
+            combo.SelectedIndex = 4;
             Assert.Empty(Ui.Click(main, "btnCalcCoreData"));
             Assert.Equal("1194", Ui.Text(main, "txtFocalLength"));
         });
@@ -76,9 +98,11 @@ public class ListDialogTests
                 Assert.Equal("Field Of View (degrees)", grid.Columns["fov"].HeaderText);
                 Edit(grid, 0, "fl", "24");
                 Assert.Equal("Enter the Focal Length in mm", Ui.Text(dialog, "txtHelp"));
+                PassNewRowLineAndDeleteRowOne(dialog, grid);
                 Assert.Equal(new[] { "All changes saved" }, Ui.Click(dialog, "btnSave"));
             }));
             Assert.Contains("<fl>24</fl>", ListFile("eyepieces.xml"));
+            AssertSavedRows("eyepieces.xml", 3, "Hyperion");
             Assert.Equal("Tele Vue 24mm 50 degs, Plossl", Ui.Find<ComboBox>(main, "cmbEyepices").Items[1]);
             Assert.Equal("Tele Vue 24mm 50 degs, Plossl", Ui.Find<ComboBox>(main, "cmbProjectionEyepiece").Items[1]);
         });
@@ -99,11 +123,13 @@ public class ListDialogTests
                     Edit(grid, row, column, text);
                 Assert.Equal("Enter the diagonal size in mm", Ui.Text(dialog, "txtHelp"));
                 Assert.Equal((true, ""), LeaveRow(grid, row));
+                PassNewRowLineAndDeleteRowOne(dialog, grid);
                 Assert.Equal(new[] { "All changes saved" }, Ui.Click(dialog, "btnSave"));
             }));
             Assert.Contains("<description>QHY183M</description>", ListFile("CCD.xml"));
-            Assert.Equal("QHY QHY183M", Ui.Find<ComboBox>(main, "cmbCCD").Items[4]);
-            Assert.Equal("QHY QHY183M", Ui.Find<ComboBox>(main, "cmbCCDForFilterSize").Items[4]);
+            AssertSavedRows("CCD.xml", 3, "414EX");
+            Assert.Equal("QHY QHY183M", Ui.Find<ComboBox>(main, "cmbCCD").Items[3]);
+            Assert.Equal("QHY QHY183M", Ui.Find<ComboBox>(main, "cmbCCDForFilterSize").Items[3]);
         });
     }
 
@@ -119,9 +145,11 @@ public class ListDialogTests
                 Assert.Equal("Distance (mm)", grid.Columns["distance"].HeaderText);
                 Edit(grid, 0, "distance", "100");
                 Assert.Equal("Enter the reducers distance from the CCD plane in mm", Ui.Text(dialog, "txtHelp"));
+                PassNewRowLineAndDeleteRowOne(dialog, grid);
                 Assert.Equal(new[] { "All changes saved" }, Ui.Click(dialog, "btnSave"));
             }));
             Assert.Contains("<distance>100</distance>", ListFile("FocalReducers.xml"));
+            AssertSavedRows("FocalReducers.xml", 2, "0.8x refractor");
             Ui.Pick(main, "cmbFocalReducer", 1);
             Assert.Equal("100", Ui.Text(main, "txtFRDistanceToCCD"));
         });
