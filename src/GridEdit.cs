@@ -12,18 +12,19 @@ namespace LantaTor;
 internal static class GridEdit
 {
     /// <summary>
-    /// Mono's grid keeps a row typed into the new-row line as that line, and loses it when the
-    /// edit ends; committing it to the bound list at the end of each cell edit keeps it. Elsewhere
-    /// the edited row is no longer the new-row line, and nothing is done.
+    /// Mono's grid keeps a row typed into the new-row line as a pending new row, and loses it when
+    /// the edit ends; committing the edited row's own pending row at the end of each cell edit keeps
+    /// it, even where Mono has added a second pending row and the edited row is no longer the
+    /// new-row line. Elsewhere the edited row is already committed, and nothing is done.
     /// </summary>
     internal static void CommitNewRow(object sender, DataGridViewCellEventArgs e)
     {
         try
         {
             var grid = (DataGridView)sender;
-            if (grid.Rows[e.RowIndex].IsNewRow)
+            if (grid.Rows[e.RowIndex].DataBoundItem is DataRowView row && row.IsNew)
             {
-                grid.BindingContext[grid.DataSource, grid.DataMember].EndCurrentEdit();
+                row.EndEdit();
             }
         }
         catch (Exception ex)

@@ -66,8 +66,10 @@ public class ListDialogTests
             {
                 var grid = Ui.Find<DataGridView>(dialog, "TelescopesDataGridView");
                 Assert.Equal("Aperture (mm)", grid.Columns["aperture"].HeaderText);
-                int row = grid.NewRowIndex;
-                Edit(grid, row, "make", "Orion");
+                // The new-row line is entered from the last row; the typed row is where the current cell stays.
+                grid.CurrentCell = grid.Rows[grid.NewRowIndex - 1].Cells[0];
+                Edit(grid, grid.NewRowIndex, "make", "Orion");
+                int row = grid.CurrentCell.RowIndex;
                 Edit(grid, row, "model", "SkyQuest XT10");
                 Edit(grid, row, "aperture", "254");
                 Edit(grid, row, "fratio", "4.7");
@@ -118,12 +120,15 @@ public class ListDialogTests
             {
                 var grid = Ui.Find<DataGridView>(dialog, "CCDDataGridView");
                 Assert.Equal("Diagonal Size (mm)", grid.Columns["diagonalsize"].HeaderText);
-                int row = grid.NewRowIndex;
-                foreach (var (column, text) in new[] { ("make", "QHY"), ("description", "QHY183M"), ("pixelsizex", "2.4"), ("pixelsizey", "2.4"), ("chipsizex", "5544"), ("chipsizey", "3694"), ("diagonalsize", "16") })
+                // The new-row line is entered after a delete.
+                grid.CurrentCell = grid.Rows[1].Cells[0];
+                Assert.Empty(Ui.Click(dialog, "btnDelete"));
+                Edit(grid, grid.NewRowIndex, "make", "QHY");
+                int row = grid.CurrentCell.RowIndex;
+                foreach (var (column, text) in new[] { ("description", "QHY183M"), ("pixelsizex", "2.4"), ("pixelsizey", "2.4"), ("chipsizex", "5544"), ("chipsizey", "3694"), ("diagonalsize", "16") })
                     Edit(grid, row, column, text);
                 Assert.Equal("Enter the diagonal size in mm", Ui.Text(dialog, "txtHelp"));
                 Assert.Equal((true, ""), LeaveRow(grid, row));
-                PassNewRowLineAndDeleteRowOne(dialog, grid);
                 Assert.Equal(new[] { "All changes saved" }, Ui.Click(dialog, "btnSave"));
             }));
             Assert.Contains("<description>QHY183M</description>", ListFile("CCD.xml"));
