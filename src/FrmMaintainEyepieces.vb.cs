@@ -99,8 +99,14 @@ namespace LantaTor
                 headerText = e.FormattedValue.ToString();
 
                 // Clear the old message first so that a corrected value removes it. A leftover
-                // message would keep DoesGridHaveErrors blocking the save.
+                // message would keep DoesGridHaveErrors blocking the save. A cell of the new-row
+                // line that is left empty gets none.
                 EyepiecesDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = null;
+                if (EyepiecesDataGridView.Rows[e.RowIndex].IsNewRow && headerText.Length == 0)
+                {
+                    return;
+                }
+
                 if (
                     EyepiecesDataGridView.Columns[e.ColumnIndex].Name == "make")
                 {
@@ -138,9 +144,8 @@ namespace LantaTor
                     }
                 }
 
-                // Only whole numbers pass: "82" is accepted and "82.5" fails with a format error.
-                // A number too large for int throws OverflowException, which the outer catch
-                // reports as fatal.
+                // Only whole numbers pass: "82" is accepted, and "82.5" or a number too large for
+                // int fails with a format error.
                 if (
                     EyepiecesDataGridView.Columns[e.ColumnIndex].Name == "fov")
                 {
@@ -152,7 +157,7 @@ namespace LantaTor
                             EyepiecesDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Field of View must greater than 0";
                         }
                     }
-                    catch (FormatException)
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                     {
                         EyepiecesDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Invalid format - Field Of View must be an integer";
                     }
@@ -181,7 +186,8 @@ namespace LantaTor
 
         /// <summary>
         /// Each check runs only if the ones before it passed, so only the first failing cell gets a
-        /// row message. Setting e.Cancel keeps focus in the row until it is corrected.
+        /// row message. Setting e.Cancel keeps focus in the row until it is corrected. The new-row
+        /// line is not checked.
         /// </summary>
         private void EyepiecesDataGridView_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
         {
@@ -189,6 +195,11 @@ namespace LantaTor
             {
                 var sRows = EyepiecesDataGridView.Rows[e.RowIndex];
                 EyepiecesDataGridView.Rows[e.RowIndex].ErrorText = null;
+                if (sRows.IsNewRow)
+                {
+                    return;
+                }
+
                 var oMake = sRows.Cells[EyepiecesDataGridView.Columns["make"].Index];
                 var oDescription = sRows.Cells[EyepiecesDataGridView.Columns["description"].Index];
                 var oFL = sRows.Cells[EyepiecesDataGridView.Columns["fl"].Index];
@@ -272,6 +283,7 @@ namespace LantaTor
                     _ = float.Parse(cell.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     if ((Convert.ToSingle(cell.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture) < 1f))
                     {
+                        cell.ErrorText = "Focal Length must greater than 0";
                         EyepiecesDataGridView.Rows[cell.RowIndex].ErrorText = "Focal Length must greater than 0";
                         return false;
                     }
@@ -311,11 +323,12 @@ namespace LantaTor
                     _ = int.Parse(cell.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     if ((Convert.ToInt32(cell.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture) < 1))
                     {
+                        cell.ErrorText = "Field of View must greater than 0";
                         EyepiecesDataGridView.Rows[cell.RowIndex].ErrorText = "Field of View must greater than 0";
                         return false;
                     }
                 }
-                catch (FormatException)
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
                     cell.ErrorText = "Invalid format - Field of View must be an integer";
                     EyepiecesDataGridView.Rows[cell.RowIndex].ErrorText = "Invalid format - Field of View must be an integer";

@@ -36,13 +36,14 @@ internal static class GridEdit
     /// <summary>
     /// Mono's grid adds blank rows to the bound table each time the current cell enters the
     /// new-row line and leaves it, where .NET cancels a new row that the user never typed into.
-    /// Before a save, the rows that hold no value are dropped, so the file never keeps them.
+    /// Before a save, the rows that hold no value, or only empty text, are dropped, so the file never
+    /// keeps them.
     /// </summary>
     internal static void DropBlankRows(DataTable rows)
     {
         foreach (DataRow row in rows.Select())
         {
-            if (Array.TrueForAll(row.ItemArray, value => value is DBNull))
+            if (Array.TrueForAll(row.ItemArray, value => Convert.ToString(value).Length == 0))
             {
                 row.Delete();
             }

@@ -1194,6 +1194,7 @@ namespace LantaTor
 
                 //reset all the other fratio alterng processes 
                 BtnCCDClear_Click(sender, e);
+                btnCCDFilterSizeClear_Click(sender, e);
                 BtnClearEyepieceData_Click(sender, e);
                 BtnClearEpProjection_Click(sender, e);
                 SetGroupBoxLabels(false);
@@ -1686,14 +1687,14 @@ namespace LantaTor
 
                 if (gCurrFilterSizeCCDIndex == -1 && (txtCCDdiaganolSize.Text.Length > 0))
                 {
-                    // float.Parse uses the current culture here, unlike the invariant parsing used
-                    // elsewhere, so the decimal separator depends on system settings.
-                    gCurrFilterSizeDiagonal = float.Parse(txtCCDdiaganolSize.Text);
+                    // Parsed with the invariant culture, as elsewhere, so "." is the decimal
+                    // separator whatever the system settings are.
+                    gCurrFilterSizeDiagonal = float.Parse(txtCCDdiaganolSize.Text, CultureInfo.InvariantCulture);
                 }
 
                 // Filter size uses the acting focal length, so a reducer or Barlow changes it. A
                 // 0 error result is formatted like any other value.
-                filterSize = scopeCalcs.calcFilterMinSize(gTelescopeAperture, gTelescopeActingFocalLength, gCurrFilterSizeDiagonal, double.Parse(txtCCDtoFilterDistance.Text));
+                filterSize = scopeCalcs.calcFilterMinSize(gTelescopeAperture, gTelescopeActingFocalLength, gCurrFilterSizeDiagonal, double.Parse(txtCCDtoFilterDistance.Text, CultureInfo.InvariantCulture));
                 // The "#.0" format shows 0 as ".0" and drops the leading zero for values below
                 // 1.
                 txtMinFilterSize.Text = filterSize.ToString("#.0");

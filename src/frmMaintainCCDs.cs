@@ -69,8 +69,13 @@ public partial class frmMaintainCCDs : Form
 
             // Clearing first lets a corrected value drop its old message. This handler never sets
             // e.Cancel, so the user can always leave the cell. The error text only marks the cell
-            // for DoesGridHaveErrors when saving.
+            // for DoesGridHaveErrors when saving. A cell of the new-row line that is left empty
+            // gets none.
             CCDDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = null;
+            if (CCDDataGridView.Rows[e.RowIndex].IsNewRow && strValue.Length == 0)
+            {
+                return;
+            }
 
             if (CCDDataGridView.Columns[e.ColumnIndex].Name.ToString() == "make" )
             {
@@ -112,16 +117,15 @@ public partial class frmMaintainCCDs : Form
             {
                 try
                 {
-                    // An integer too large for int, such as 3000000000, throws OverflowException.
-                    // The inner catch below does not take it, so it goes to the outer handler
-                    // instead of setting cell error text.
+                    // An integer too large for int, such as 3000000000, throws OverflowException,
+                    // which the inner catch below flags like a format error.
                     _ = int.Parse(strValue.ToString(),System.Globalization.CultureInfo.InvariantCulture);
                     if (Convert.ToInt32(strValue.ToString(), System.Globalization.CultureInfo.InvariantCulture) < 1)
                     {
                         CCDDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Chip Size must greater than 0";
                     }
                 }
-                catch (FormatException ex)
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
                     _ = ex;
                     CCDDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Invalid format - Chip Size must be an integer";
@@ -170,10 +174,15 @@ public partial class frmMaintainCCDs : Form
     {
         try
         {
-            // Set Cancel to true if any of the values are not valid.
+            // Set Cancel to true if any of the values are not valid. The new-row line is not
+            // checked.
             DataGridViewRow CurrentRow = CCDDataGridView.Rows[e.RowIndex];
 
             CCDDataGridView.Rows[e.RowIndex].ErrorText = null;
+            if (CurrentRow.IsNewRow)
+            {
+                return;
+            }
             DataGridViewCell Make = CurrentRow.Cells[CCDDataGridView.Columns["make"].Index];
             DataGridViewCell Description = CurrentRow.Cells[CCDDataGridView.Columns["description"].Index];
             DataGridViewCell PixelSizeX = CurrentRow.Cells[CCDDataGridView.Columns["pixelsizex"].Index];
@@ -260,7 +269,7 @@ public partial class frmMaintainCCDs : Form
                     _ = float.Parse(cell.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     if (Convert.ToSingle(cell.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture ) < 1)
                     {
-                        // Only the row gets error text on this path, not the cell.
+                        cell.ErrorText = "Pixel Size must greater than 0";
                         CCDDataGridView.Rows[cell.RowIndex].ErrorText = "Pixel Size must greater than 0";
                         return false;
                     }
@@ -305,11 +314,12 @@ public partial class frmMaintainCCDs : Form
                     // number. 0 and negatives are flagged, and 1 passes.
                     if (Convert.ToSingle(cell.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture) < 1)
                     {
+                        cell.ErrorText = "Chip Size must greater than 0";
                         CCDDataGridView.Rows[cell.RowIndex].ErrorText = "Chip Size must greater than 0";
                         return false;
                     }
                 }
-                catch (FormatException ex)
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
                     _ = ex;
                     cell.ErrorText = "Invalid format - Chip Size must be an integer";
@@ -347,6 +357,7 @@ public partial class frmMaintainCCDs : Form
                     _ = float.Parse(cell.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     if (Convert.ToSingle(cell.Value.ToString(), System.Globalization.CultureInfo.InvariantCulture) < 1)
                     {
+                        cell.ErrorText = "Diagonal Size must greater than 1";
                         CCDDataGridView.Rows[cell.RowIndex].ErrorText = "Diagonal Size must greater than 1";
                         return false;
                     }

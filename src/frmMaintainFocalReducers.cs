@@ -229,8 +229,13 @@ namespace LantaTor
 
                 // Cleared first so a corrected value loses its old error. Later checks overwrite
                 // earlier ones, so an empty focal length or distance ends with the format message,
-                // because parsing an empty string throws FormatException.
+                // because parsing an empty string throws FormatException. A cell of the new-row
+                // line that is left empty gets none.
                 FOCAL_REDUCERDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = null;     // errors off
+                if (FOCAL_REDUCERDataGridView.Rows[e.RowIndex].IsNewRow && formattedValue.Length == 0)
+                {
+                    return;
+                }
 
                 if (FOCAL_REDUCERDataGridView.Columns[e.ColumnIndex].Name == "Description" && formattedValue.Length == 0)
                 {
@@ -272,15 +277,14 @@ namespace LantaTor
                     try
                     {
                         // Decimals such as "12.5" fail with FormatException. A value past the
-                        // Int32 range throws OverflowException instead, which is not caught here
-                        // and reaches the outer MsgFatal handler.
+                        // Int32 range throws OverflowException, and gets the same message.
                         int intValue = int.Parse(formattedValue, CultureInfo.InvariantCulture);
                         if (Convert.ToInt32(formattedValue, CultureInfo.InvariantCulture) < 1)
                         {
                             FOCAL_REDUCERDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Distance must greater than 0";
                         }
                     }
-                    catch (FormatException)
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                     {
                         FOCAL_REDUCERDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Invalid format - Distance must be an integer";
                     }
@@ -313,6 +317,12 @@ namespace LantaTor
             {
                 var row = FOCAL_REDUCERDataGridView.Rows[e.RowIndex];
                 FOCAL_REDUCERDataGridView.Rows[e.RowIndex].ErrorText = null;
+                // The new-row line is not checked.
+                if (row.IsNewRow)
+                {
+                    return;
+                }
+
                 var cellFL = row.Cells[FOCAL_REDUCERDataGridView.Columns["focal_length"].Index];
                 var cellDescr = row.Cells[FOCAL_REDUCERDataGridView.Columns["Description"].Index];
                 var cellDist = row.Cells[FOCAL_REDUCERDataGridView.Columns["distance"].Index];
@@ -386,6 +396,7 @@ namespace LantaTor
 
                 if (Convert.ToSingle(cell.Value.ToString(), CultureInfo.InvariantCulture) < 1f)
                 {
+                    cell.ErrorText = "Focal Length must greater than 0";
                     FOCAL_REDUCERDataGridView.Rows[cell.RowIndex].ErrorText = "Focal Length must greater than 0";
                     return false;
                 }
@@ -418,7 +429,7 @@ namespace LantaTor
                 {
                     int intValue = int.Parse(cell.Value.ToString(), CultureInfo.InvariantCulture);
                 }
-                catch (FormatException)
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
                     cell.ErrorText = "Invalid format - distance must be an integer";
                     FOCAL_REDUCERDataGridView.Rows[cell.RowIndex].ErrorText = "Invalid format - Distance must be an integer";
@@ -427,6 +438,7 @@ namespace LantaTor
 
                 if (Convert.ToInt32(cell.Value.ToString(), CultureInfo.InvariantCulture) < 1)
                 {
+                    cell.ErrorText = "Distance must greater than 0";
                     FOCAL_REDUCERDataGridView.Rows[cell.RowIndex].ErrorText = "Distance must greater than 0";
                     return false;
                 }

@@ -89,6 +89,8 @@ namespace LantaTor
                 string value = e.FormattedValue.ToString();
                 this.TelescopesDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex]
                     .ErrorText = (string)null;
+                if (this.TelescopesDataGridView.Rows[e.RowIndex].IsNewRow && value.Length == 0)
+                    return;
                 if (this.TelescopesDataGridView.Columns[e.ColumnIndex].Name == "make" && value.Length == 0)
                 {
                     this.TelescopesDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex]
@@ -203,11 +205,12 @@ namespace LantaTor
                     if (Convert.ToInt32(cell.Value.ToString(), CultureInfo.InvariantCulture) < 1 |
                         Convert.ToInt32(cell.Value.ToString(), CultureInfo.InvariantCulture) > 99999)
                     {
+                        cell.ErrorText = "Aperture must be between 1 and 99999";
                         this.TelescopesDataGridView.Rows[cell.RowIndex].ErrorText = "Aperture must be between 1 and 99999";
                         return false;
                     }
                 }
-                catch (FormatException)
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
                     cell.ErrorText = "Invalid format - aperture must be a number";
                     this.TelescopesDataGridView.Rows[cell.RowIndex].ErrorText = "Invalid format - aperture must be a number";
@@ -239,6 +242,7 @@ namespace LantaTor
                     if (Convert.ToSingle(cell.Value.ToString(), CultureInfo.InvariantCulture) < 1f |
                         Convert.ToSingle(cell.Value.ToString(), CultureInfo.InvariantCulture) > 99.99)
                     {
+                        cell.ErrorText = "Focal ratio must be between 1 and 99.99";
                         this.TelescopesDataGridView.Rows[cell.RowIndex].ErrorText = "Focal ratio must be between 1 and 99.99";
                         return false;
                     }

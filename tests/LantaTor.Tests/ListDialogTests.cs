@@ -98,6 +98,8 @@ public class ListDialogTests
             {
                 var grid = Ui.Find<DataGridView>(dialog, "EyepiecesDataGridView");
                 Assert.Equal("Field Of View (degrees)", grid.Columns["fov"].HeaderText);
+                // A cell of the new-row line edited and left empty is not flagged, and adds no row.
+                Edit(grid, grid.NewRowIndex, "make", "");
                 Edit(grid, 0, "fl", "24");
                 Assert.Equal("Enter the Focal Length in mm", Ui.Text(dialog, "txtHelp"));
                 PassNewRowLineAndDeleteRowOne(dialog, grid);
@@ -148,6 +150,7 @@ public class ListDialogTests
             {
                 var grid = Ui.Find<DataGridView>(dialog, "FOCAL_REDUCERDataGridView");
                 Assert.Equal("Distance (mm)", grid.Columns["distance"].HeaderText);
+                Edit(grid, grid.NewRowIndex, "Description", "");
                 Edit(grid, 0, "distance", "100");
                 Assert.Equal("Enter the reducers distance from the CCD plane in mm", Ui.Text(dialog, "txtHelp"));
                 PassNewRowLineAndDeleteRowOne(dialog, grid);
@@ -167,9 +170,9 @@ public class ListDialogTests
         {
             // The telescope dialog checks only a dirty row, and Mono's grid never marks one dirty.
             ("MaintainTelescopeListToolStripMenuItem", "TelescopesDataGridView", "make", "", null, "telescope"),
-            ("MaintainEyepieceListToolStripMenuItem", "EyepiecesDataGridView", "fov", "82.5", "Invalid format - Field of View must be an integer", "eyepiece"),
+            ("MaintainEyepieceListToolStripMenuItem", "EyepiecesDataGridView", "fov", "0", "Field of View must greater than 0", "eyepiece"),
             ("MaintainCCDListToolStripMenuItem", "CCDDataGridView", "chipsizex", "wide", "Invalid format - Chip Size must be an integer", "CCD"),
-            ("MaintainFocalReducerListToolStripMenuItem", "FOCAL_REDUCERDataGridView", "distance", "12.5", "Invalid format - Distance must be an integer", "focal reducer"),
+            ("MaintainFocalReducerListToolStripMenuItem", "FOCAL_REDUCERDataGridView", "distance", "0", "Distance must greater than 0", "focal reducer"),
         };
         Ui.Run(() =>
         {
@@ -179,6 +182,8 @@ public class ListDialogTests
                 Assert.Single(Maintain(main, item, dialog =>
                 {
                     var grid = Ui.Find<DataGridView>(dialog, gridName);
+                    // The new-row line, left without typing, is not checked.
+                    Assert.Equal((true, ""), LeaveRow(grid, grid.NewRowIndex));
                     Edit(grid, 0, column, bad);
                     Assert.NotEqual("", grid.Rows[0].Cells[column].ErrorText);
                     Assert.Equal(new[] { "Correct errors before attempting a save" }, Ui.Click(dialog, "btnSave"));
@@ -189,6 +194,7 @@ public class ListDialogTests
                     grid.NotifyCurrentCellDirty(true);
                     Assert.Equal(message is null ? (true, "") : (false, message), LeaveRow(grid, 0));
                     grid.CancelEdit();
+                    Assert.Equal(new[] { "Correct errors before attempting a save" }, Ui.Click(dialog, "btnSave"));
 
                     while (grid.Rows.Count > 2)
                         Assert.Empty(Ui.Click(dialog, "btnDelete"));

@@ -161,6 +161,26 @@ public class MainWindowTests
             Ui.Type(main, "txtCCDtoFilterDistance", "50");
             Assert.Empty(Ui.Click(main, "btnFilterSizeCalc"));
             Assert.Equal(scopeCalcs.calcFilterMinSize(200, 1000, 11.2f, 50).ToString("#.0"), Ui.Text(main, "txtMinFilterSize"));
+
+            // A Barlow changes the acting focal length, so the result is cleared.
+            Ui.Pick(main, "cmbBarlow", 1); // 2x
+            Assert.Empty(Ui.Click(main, "cmdCalcFocalReducer"));
+            Assert.Equal("", Ui.Text(main, "txtMinFilterSize"));
+
+            // Typed values take "." as the decimal point where the system uses a comma.
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Ui.Type(main, "txtCCDdiaganolSize", "15.5");
+                Ui.Type(main, "txtCCDtoFilterDistance", "20");
+                Assert.Empty(Ui.Click(main, "btnFilterSizeCalc"));
+                Assert.Equal(scopeCalcs.calcFilterMinSize(200, 2000, 15.5f, 20).ToString("#.0"), Ui.Text(main, "txtMinFilterSize"));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         });
     }
 
