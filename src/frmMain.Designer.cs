@@ -41,7 +41,7 @@ namespace LantaTor
             MaintainCCDListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             MaintainFocalReducerListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             HelpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            HelpToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            HelpPdfToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             WwwgarvatiacoukToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             AboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             gbScope = new System.Windows.Forms.GroupBox();
@@ -101,10 +101,10 @@ namespace LantaTor
             txtCCDChipSizeX.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TxtCCDChipSizeX_KeyPress);
             txtCCDPixelSizeY = new System.Windows.Forms.TextBox();
             txtCCDPixelSizeY.TextChanged += new System.EventHandler(TxtCCDPixelSizeY_TextChanged);
-            txtCCDPixelSizeY.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox2_KeyPress);
+            txtCCDPixelSizeY.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TxtCCDPixelSizeY_KeyPress);
             txtCCDPixelSizeX = new System.Windows.Forms.TextBox();
             txtCCDPixelSizeX.TextChanged += new System.EventHandler(TxtCCDPixelSizeX_TextChanged);
-            txtCCDPixelSizeX.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TextBox1_KeyPress);
+            txtCCDPixelSizeX.KeyPress += new System.Windows.Forms.KeyPressEventHandler(TxtCCDPixelSizeX_KeyPress);
             Label16 = new System.Windows.Forms.Label();
             Label15 = new System.Windows.Forms.Label();
             Label14 = new System.Windows.Forms.Label();
@@ -225,17 +225,17 @@ namespace LantaTor
             // 
             // HelpToolStripMenuItem
             // 
-            HelpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { HelpToolStripMenuItem1, WwwgarvatiacoukToolStripMenuItem, AboutToolStripMenuItem });
+            HelpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { HelpPdfToolStripMenuItem, WwwgarvatiacoukToolStripMenuItem, AboutToolStripMenuItem });
             HelpToolStripMenuItem.Name = "HelpToolStripMenuItem";
             HelpToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
             HelpToolStripMenuItem.Text = "Help";
             // 
-            // HelpToolStripMenuItem1
+            // HelpPdfToolStripMenuItem
             // 
-            HelpToolStripMenuItem1.Name = "HelpToolStripMenuItem1";
-            HelpToolStripMenuItem1.Size = new System.Drawing.Size(209, 22);
-            HelpToolStripMenuItem1.Text = "Help (pdf)";
-            HelpToolStripMenuItem1.Click += new System.EventHandler(HelpToolStripMenuItem1_Click);
+            HelpPdfToolStripMenuItem.Name = "HelpPdfToolStripMenuItem";
+            HelpPdfToolStripMenuItem.Size = new System.Drawing.Size(209, 22);
+            HelpPdfToolStripMenuItem.Text = "Help (pdf)";
+            HelpPdfToolStripMenuItem.Click += new System.EventHandler(HelpPdfToolStripMenuItem_Click);
             // 
             // WwwgarvatiacoukToolStripMenuItem
             // 
@@ -1272,7 +1272,7 @@ namespace LantaTor
             MaximizeBox = false;
             Name = "frmMain";
             Text = "VALRILIN Scope Calculations";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FrmMain_Load);
             MenuStrip1.ResumeLayout(false);
             MenuStrip1.PerformLayout();
             gbScope.ResumeLayout(false);
@@ -1321,7 +1321,7 @@ namespace LantaTor
         internal System.Windows.Forms.Button btnClearScopeData;
         internal System.Windows.Forms.Label Label11;
         internal System.Windows.Forms.ToolStripMenuItem HelpToolStripMenuItem;
-        internal System.Windows.Forms.ToolStripMenuItem HelpToolStripMenuItem1;
+        internal System.Windows.Forms.ToolStripMenuItem HelpPdfToolStripMenuItem;
         internal System.Windows.Forms.ToolStripMenuItem WwwgarvatiacoukToolStripMenuItem;
         internal System.Windows.Forms.GroupBox gbCCD;
         internal System.Windows.Forms.Label Label12;

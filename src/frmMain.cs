@@ -65,7 +65,7 @@ namespace LantaTor
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void FrmMain_Load(object sender, EventArgs e)
         {
             try
             {
@@ -146,16 +146,16 @@ namespace LantaTor
                     return;
                 }
 
-                txtFocalLength.Text = System.Convert.ToString(System.Math.Round((double)(gTelescopeAperture * gTelescopeNativeFratio)), CultureInfo.InvariantCulture);
+                txtFocalLength.Text = System.Convert.ToString(System.Math.Round(gTelescopeAperture * gTelescopeNativeFratio), CultureInfo.InvariantCulture);
                 // The acting and native focal lengths both start as aperture × ratio, rounded. 200
                 // mm at f/5 gives 1000 mm.
-                gTelescopeActingFocalLength = (int)System.Math.Round(System.Math.Round((double)(gTelescopeAperture * gTelescopeNativeFratio)));
+                gTelescopeActingFocalLength = (int)System.Math.Round(gTelescopeAperture * gTelescopeNativeFratio);
 
-                gTelescopeNativeFocalLength = (int)System.Math.Round(System.Math.Round((double)(gTelescopeAperture * gTelescopeNativeFratio)));
+                gTelescopeNativeFocalLength = (int)System.Math.Round(gTelescopeAperture * gTelescopeNativeFratio);
  
                 // Dawes limit is 11.6 over the aperture in centimetres. 200 mm gives 11.6 / 20 =
                 // 0.58 arcsec.
-                txtDawesLimit.Text = System.Convert.ToString(System.Math.Round((11.6 / (double)(gTelescopeAperture / 10.0)), 2), CultureInfo.InvariantCulture);
+                txtDawesLimit.Text = System.Convert.ToString(System.Math.Round((11.6 / (gTelescopeAperture / 10.0)), 2), CultureInfo.InvariantCulture);
                 // Limiting magnitude is 7.5 + 5·log10(aperture in cm). 200 mm gives 7.5 + 5·1.301
                 // ≈ 14.0.
                 txtLimitingMag.Text = Math.Round(7.5 + 5 * Math.Log10(gTelescopeAperture / 10.0), 1).ToString(CultureInfo.InvariantCulture);
@@ -651,7 +651,7 @@ namespace LantaTor
 
         }
 
-        private void TextBox1_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void TxtCCDPixelSizeX_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             short KeyAscii = (short)Strings.Asc(e.KeyChar);
             try
@@ -673,7 +673,7 @@ namespace LantaTor
 
         }
 
-        private void TextBox2_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
+        private void TxtCCDPixelSizeY_KeyPress(System.Object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
             short KeyAscii = (short)Strings.Asc(e.KeyChar);
             try
@@ -1175,7 +1175,7 @@ namespace LantaTor
                 {
                     // The reducer formula is applied to the native ratio, so repeated runs do not
                     // compound on an earlier acting value.
-                    scopeCalcs.FocalReducerNewFR(gTelescopeAperture, Convert.ToInt32(txtFRDistanceToCCD.Text, CultureInfo.InvariantCulture), Convert.ToInt32(gCurrFRFocalLength, CultureInfo.InvariantCulture), gTelescopeNativeFratio, ref newRatio, ref ScopeFocalLength);
+                    scopeCalcs.FocalReducerNewFR(gTelescopeAperture, Convert.ToInt32(txtFRDistanceToCCD.Text, CultureInfo.InvariantCulture), gCurrFRFocalLength, gTelescopeNativeFratio, ref newRatio, ref ScopeFocalLength);
                 } else {
                     // A Barlow multiplies the native ratio and focal length directly. f/5 and 1000
                     // mm with a 2x Barlow give f/10 and 2000 mm.
@@ -1190,7 +1190,7 @@ namespace LantaTor
                 // From here the acting values hold the reducer or Barlow result, which the other
                 // panels then use.
                 gTelescopeActingFratio = (float)Math.Round(newRatio, 2);
-                gTelescopeActingFocalLength = (int)Math.Round(Math.Round(ScopeFocalLength));
+                gTelescopeActingFocalLength = (int)Math.Round(ScopeFocalLength);
 
                 //reset all the other fratio alterng processes 
                 BtnCCDClear_Click(sender, e);
@@ -1464,7 +1464,7 @@ namespace LantaTor
             }
         }
 
-        private void HelpToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void HelpPdfToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

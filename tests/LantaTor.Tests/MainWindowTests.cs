@@ -215,7 +215,7 @@ public class MainWindowTests
             ToolStripItem Item(string name) => Ui.MenuItem(main, name);
 
             Assert.Equal(new[] { "About VALRILIN Scope Calculations" }, Ui.WithModals(() => Item("AboutToolStripMenuItem").PerformClick()));
-            Assert.Empty(Ui.WithModals(() => Item("HelpToolStripMenuItem1").PerformClick()));
+            Assert.Empty(Ui.WithModals(() => Item("HelpPdfToolStripMenuItem").PerformClick()));
             Assert.Empty(Ui.WithModals(() => Item("WwwgarvatiacoukToolStripMenuItem").PerformClick()));
         });
         for (int i = 0; i < 50 && (!File.Exists(asked) || File.ReadAllLines(asked).Length < 2); i++) System.Threading.Thread.Sleep(100);
