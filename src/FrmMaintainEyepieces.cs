@@ -28,8 +28,7 @@ namespace LantaTor
         {
             try
             {
-                string fileSpec = "eyepieces.xml";
-                fileSpec = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LantaTor\eyepieces.xml";
+                string fileSpec = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\LantaTor\eyepieces.xml";
                 // ReadXml without a schema names the table after the repeating element and makes
                 // every column a string. The file therefore needs "row" elements with make,
                 // description, fl and fov children, or the column lookups below throw.
@@ -93,16 +92,15 @@ namespace LantaTor
         {
             try
             {
-                string headerText = "";
                 // FormattedValue is the text as typed, before it is committed. The cell's Value
                 // still holds the previous contents at this point.
-                headerText = e.FormattedValue.ToString();
+                string formattedValue = e.FormattedValue.ToString();
 
                 // Clear the old message first so that a corrected value removes it. A leftover
                 // message would keep DoesGridHaveErrors blocking the save. A cell of the new-row
                 // line that is left empty gets none.
                 EyepiecesDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = null;
-                if (EyepiecesDataGridView.Rows[e.RowIndex].IsNewRow && headerText.Length == 0)
+                if (EyepiecesDataGridView.Rows[e.RowIndex].IsNewRow && formattedValue.Length == 0)
                 {
                     return;
                 }
@@ -110,7 +108,7 @@ namespace LantaTor
                 if (
                     EyepiecesDataGridView.Columns[e.ColumnIndex].Name == "make")
                 {
-                    if ((headerText.Length == 0))
+                    if (formattedValue.Length == 0)
                     {
                         EyepiecesDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Please enter a make";
                     }
@@ -119,7 +117,7 @@ namespace LantaTor
                 if (
                     EyepiecesDataGridView.Columns[e.ColumnIndex].Name == "description")
                 {
-                    if ((headerText.Length == 0))
+                    if (formattedValue.Length == 0)
                     {
                         EyepiecesDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Please enter a description";
                     }
@@ -132,8 +130,8 @@ namespace LantaTor
                 {
                     try
                     {
-                        _ = float.Parse(headerText, System.Globalization.CultureInfo.InvariantCulture);
-                        if ((Convert.ToSingle(headerText, System.Globalization.CultureInfo.InvariantCulture) < 1f))
+                        _ = float.Parse(formattedValue, System.Globalization.CultureInfo.InvariantCulture);
+                        if (Convert.ToSingle(formattedValue, System.Globalization.CultureInfo.InvariantCulture) < 1f)
                         {
                             EyepiecesDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Focal Length must greater than 0";
                         }
@@ -151,8 +149,8 @@ namespace LantaTor
                 {
                     try
                     {
-                        _ = int.Parse(headerText, System.Globalization.CultureInfo.InvariantCulture);
-                        if ((Convert.ToInt32(headerText, System.Globalization.CultureInfo.InvariantCulture) < 1))
+                        _ = int.Parse(formattedValue, System.Globalization.CultureInfo.InvariantCulture);
+                        if (Convert.ToInt32(formattedValue, System.Globalization.CultureInfo.InvariantCulture) < 1)
                         {
                             EyepiecesDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Field of View must greater than 0";
                         }
@@ -193,17 +191,17 @@ namespace LantaTor
         {
             try
             {
-                var sRows = EyepiecesDataGridView.Rows[e.RowIndex];
+                var row = EyepiecesDataGridView.Rows[e.RowIndex];
                 EyepiecesDataGridView.Rows[e.RowIndex].ErrorText = null;
-                if (sRows.IsNewRow)
+                if (row.IsNewRow)
                 {
                     return;
                 }
 
-                var oMake = sRows.Cells[EyepiecesDataGridView.Columns["make"].Index];
-                var oDescription = sRows.Cells[EyepiecesDataGridView.Columns["description"].Index];
-                var oFL = sRows.Cells[EyepiecesDataGridView.Columns["fl"].Index];
-                var oFOV = sRows.Cells[EyepiecesDataGridView.Columns["fov"].Index];
+                var oMake = row.Cells[EyepiecesDataGridView.Columns["make"].Index];
+                var oDescription = row.Cells[EyepiecesDataGridView.Columns["description"].Index];
+                var oFL = row.Cells[EyepiecesDataGridView.Columns["fl"].Index];
+                var oFOV = row.Cells[EyepiecesDataGridView.Columns["fov"].Index];
 
                 // test the cells
                 e.Cancel = !IsMakeGood(ref oMake) || !IsDescriptionGood(ref oDescription) || !IsFLGood(ref oFL) || !IsFOVGood(ref oFOV);

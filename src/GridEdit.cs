@@ -39,9 +39,9 @@ internal static class GridEdit
     /// Before a save, the rows that hold no value, or only empty text, are dropped, so the file never
     /// keeps them.
     /// </summary>
-    internal static void DropBlankRows(DataTable rows)
+    internal static void DropBlankRows(DataTable table)
     {
-        foreach (DataRow row in rows.Select())
+        foreach (DataRow row in table.Select())
         {
             if (Array.TrueForAll(row.ItemArray, value => Convert.ToString(value).Length == 0))
             {

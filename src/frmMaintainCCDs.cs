@@ -63,9 +63,7 @@ public partial class frmMaintainCCDs : Form
     {
         try
         {
-            string strValue = "";
-
-            strValue = e.FormattedValue.ToString();
+            string strValue = e.FormattedValue.ToString();
 
             // Clearing first lets a corrected value drop its old message. This handler never sets
             // e.Cancel, so the user can always leave the cell. The error text only marks the cell
@@ -77,14 +75,14 @@ public partial class frmMaintainCCDs : Form
                 return;
             }
 
-            if (CCDDataGridView.Columns[e.ColumnIndex].Name.ToString() == "make" )
+            if (CCDDataGridView.Columns[e.ColumnIndex].Name == "make" )
             {
                 if (strValue.Length == 0)
                 {
                     CCDDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Please enter a make";
                 }
             }
-            if (CCDDataGridView.Columns[e.ColumnIndex].Name.ToString() == "description")
+            if (CCDDataGridView.Columns[e.ColumnIndex].Name == "description")
             {
                 if (strValue.Length == 0)
                 {
@@ -92,58 +90,55 @@ public partial class frmMaintainCCDs : Form
                 }
             }
             // Both comparisons are always evaluated here. The result is the same as with ||.
-            if (CCDDataGridView.Columns[e.ColumnIndex].Name.ToString() == "pixelsizex" |
-                CCDDataGridView.Columns[e.ColumnIndex].Name.ToString() == "pixelsizey")
+            if (CCDDataGridView.Columns[e.ColumnIndex].Name == "pixelsizex" |
+                CCDDataGridView.Columns[e.ColumnIndex].Name == "pixelsizey")
             {
                 try
                 {
-                    _ = float.Parse(strValue.ToString(),System.Globalization.CultureInfo.InvariantCulture);
+                    _ = float.Parse(strValue,System.Globalization.CultureInfo.InvariantCulture);
                     // Anything below 1 is flagged, so 0.5 is marked and 1 is accepted. Parsing
                     // uses the invariant culture, so the decimal separator is "." whatever the
                     // user's regional settings are.
-                    if (Convert.ToSingle(strValue.ToString(),System.Globalization.CultureInfo.InvariantCulture) < 1)
+                    if (Convert.ToSingle(strValue,System.Globalization.CultureInfo.InvariantCulture) < 1)
                     {
                         CCDDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Pixel Size must greater than 0";
                     }
                 }
-                catch (FormatException ex)
+                catch (FormatException)
                 {
-                    _ = ex;
                     CCDDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Invalid format - Pixel Size must be an number";
                 }
             }
-            if (CCDDataGridView.Columns[e.ColumnIndex].Name.ToString() == "chipsizex" |
-                CCDDataGridView.Columns[e.ColumnIndex].Name.ToString() == "chipsizey")
+            if (CCDDataGridView.Columns[e.ColumnIndex].Name == "chipsizex" |
+                CCDDataGridView.Columns[e.ColumnIndex].Name == "chipsizey")
             {
                 try
                 {
                     // An integer too large for int, such as 3000000000, throws OverflowException,
                     // which the inner catch below flags like a format error.
-                    _ = int.Parse(strValue.ToString(),System.Globalization.CultureInfo.InvariantCulture);
-                    if (Convert.ToInt32(strValue.ToString(), System.Globalization.CultureInfo.InvariantCulture) < 1)
+                    _ = int.Parse(strValue,System.Globalization.CultureInfo.InvariantCulture);
+                    if (Convert.ToInt32(strValue, System.Globalization.CultureInfo.InvariantCulture) < 1)
                     {
                         CCDDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Chip Size must greater than 0";
                     }
                 }
                 catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
-                    _ = ex;
                     CCDDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Invalid format - Chip Size must be an integer";
                 }
             }
-            if (CCDDataGridView.Columns[e.ColumnIndex].Name.ToString() == "diagonalsize")
+            if (CCDDataGridView.Columns[e.ColumnIndex].Name == "diagonalsize")
             {
                 try
                 {
-                    _ = float.Parse(strValue.ToString(), System.Globalization.CultureInfo.InvariantCulture);
-                    if (Convert.ToSingle(strValue.ToString(), System.Globalization.CultureInfo.InvariantCulture) < 1)
+                    _ = float.Parse(strValue, System.Globalization.CultureInfo.InvariantCulture);
+                    if (Convert.ToSingle(strValue, System.Globalization.CultureInfo.InvariantCulture) < 1)
                     {
                         CCDDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Diagonal size must greater than 1";
                     }
                 }
-                catch (FormatException ex)
+                catch (FormatException)
                 {
-                    _ = ex;
                     CCDDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Invalid format - Diagonal size must be an number";
                 }
             }
@@ -274,9 +269,8 @@ public partial class frmMaintainCCDs : Form
                         return false;
                     }
                 }
-                catch (FormatException ex)
+                catch (FormatException)
                 {
-                    _ = ex;
                     cell.ErrorText = "Invalid format - Pixel Size must be a number";
                     CCDDataGridView.Rows[cell.RowIndex].ErrorText = "Invalid format - Pixel Size must be a number";
                     return false;
@@ -321,7 +315,6 @@ public partial class frmMaintainCCDs : Form
                 }
                 catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
-                    _ = ex;
                     cell.ErrorText = "Invalid format - Chip Size must be an integer";
                     CCDDataGridView.Rows[cell.RowIndex].ErrorText = "Invalid format - Chip Size must be an integer";
                     return false;
@@ -362,9 +355,8 @@ public partial class frmMaintainCCDs : Form
                         return false;
                     }
                 }
-                catch (FormatException ex)
+                catch (FormatException)
                 {
-                    _ = ex;
                     cell.ErrorText = "Invalid format - Diagonal Size must be a number";
                     CCDDataGridView.Rows[cell.RowIndex].ErrorText = "Invalid format - Diagonal Size must be a number";
                     return false;
@@ -383,41 +375,40 @@ public partial class frmMaintainCCDs : Form
     {
         try
         {
-            string strCurrentColumnName = CCDDataGridView.Columns[e.ColumnIndex].Name.ToString().ToUpper(System.Globalization.CultureInfo.InvariantCulture);
             // Upper-casing with the invariant culture makes the match ignore the case of the bound
             // column names. An unknown column leaves the previous help text in place.
-            string tempVar = CCDDataGridView.Columns[e.ColumnIndex].Name.ToString().ToUpper(System.Globalization.CultureInfo.InvariantCulture) ?? "";
-            if (tempVar == "MAKE")
+            string strCurrentColumnName = CCDDataGridView.Columns[e.ColumnIndex].Name.ToUpper(System.Globalization.CultureInfo.InvariantCulture);
+            if (strCurrentColumnName == "MAKE")
             {
                 txtHelp.Text = "Enter the manufacturer of the CCD";
                 return;
             }
-            else if (tempVar == "DESCRIPTION")
+            else if (strCurrentColumnName == "DESCRIPTION")
             {
                 txtHelp.Text = "Enter a description";
                 return;
             }
-            else if (tempVar == "PIXELSIZEX")
+            else if (strCurrentColumnName == "PIXELSIZEX")
             {
                 txtHelp.Text = "Enter the X (width) pixel size in microns";
                 return;
             }
-            else if (tempVar == "PIXELSIZEY")
+            else if (strCurrentColumnName == "PIXELSIZEY")
             {
                 txtHelp.Text = "Enter the Y (height) pixel size in microns";
                 return;
             }
-            else if (tempVar == "CHIPSIZEX")
+            else if (strCurrentColumnName == "CHIPSIZEX")
             {
                 txtHelp.Text = "Enter the X (width) CCD's number of pixels";
                 return;
             }
-            else if (tempVar == "CHIPSIZEY")
+            else if (strCurrentColumnName == "CHIPSIZEY")
             {
                 txtHelp.Text = "Enter the Y (height) CCD's number of pixels";
                 return;
             }
-            else if (tempVar == "DIAGONALSIZE")
+            else if (strCurrentColumnName == "DIAGONALSIZE")
             {
                 txtHelp.Text = "Enter the diagonal size in mm";
                 return;
@@ -459,7 +450,7 @@ public partial class frmMaintainCCDs : Form
             // Validation runs on the focused control first, so a cell still being edited gets its
             // CellValidating pass before the error scan.
             Validate();
-            if (DoesGridHaveErrors() == true)
+            if (DoesGridHaveErrors())
             {
                 ValrilinMsg.MsgOK("Correct errors before attempting a save", "VALRILIN Scope Calculations");
                 return;
@@ -486,7 +477,7 @@ public partial class frmMaintainCCDs : Form
     /// </summary>
     private bool DoesGridHaveErrors()
     {
-        bool strFoundError = false;
+        bool foundError = false;
 
         foreach (DataGridViewRow CurrentRow in CCDDataGridView.Rows)
         {
@@ -494,16 +485,16 @@ public partial class frmMaintainCCDs : Form
             {
                 if (!string.IsNullOrEmpty(Cell.ErrorText))
                 {
-                    strFoundError = true;
+                    foundError = true;
                     break;
                 }
             }
-            if (strFoundError == true)
+            if (foundError)
             {
                 break;
             }
         }
 
-        return strFoundError;
+        return foundError;
     }
 }

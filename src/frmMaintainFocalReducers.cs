@@ -223,9 +223,7 @@ namespace LantaTor
             {
                 // e.Cancel is never set, so the user can leave an invalid cell. The error text
                 // alone blocks the later save.
-                string formattedValue = "";
-
-                formattedValue = e.FormattedValue.ToString();
+                string formattedValue = e.FormattedValue.ToString();
 
                 // Cleared first so a corrected value loses its old error. Later checks overwrite
                 // earlier ones, so an empty focal length or distance ends with the format message,
@@ -278,7 +276,7 @@ namespace LantaTor
                     {
                         // Decimals such as "12.5" fail with FormatException. A value past the
                         // Int32 range throws OverflowException, and gets the same message.
-                        int intValue = int.Parse(formattedValue, CultureInfo.InvariantCulture);
+                        _ = int.Parse(formattedValue, CultureInfo.InvariantCulture);
                         if (Convert.ToInt32(formattedValue, CultureInfo.InvariantCulture) < 1)
                         {
                             FOCAL_REDUCERDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].ErrorText = "Distance must greater than 0";
@@ -385,7 +383,7 @@ namespace LantaTor
 
                 try
                 {
-                    float smallValue = float.Parse(cell.Value.ToString(), CultureInfo.InvariantCulture);
+                    _ = float.Parse(cell.Value.ToString(), CultureInfo.InvariantCulture);
                 }
                 catch (FormatException)
                 {
@@ -427,7 +425,7 @@ namespace LantaTor
 
                 try
                 {
-                    int intValue = int.Parse(cell.Value.ToString(), CultureInfo.InvariantCulture);
+                    _ = int.Parse(cell.Value.ToString(), CultureInfo.InvariantCulture);
                 }
                 catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {

@@ -39,13 +39,13 @@ namespace LantaTor
             {
                 string xmlFileName = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\LantaTor\\telescopes.xml";
                 this.DataSetTelescopesList.ReadXml(xmlFileName);
-                this.TelescopesDataGridView.DataSource = (object)this.DataSetTelescopesList;
+                this.TelescopesDataGridView.DataSource = this.DataSetTelescopesList;
                 this.TelescopesDataGridView.DataMember = "row";
                 this.TelescopesDataGridView.Columns["make"].HeaderText = "Make";
                 this.TelescopesDataGridView.Columns["model"].HeaderText = "Model";
                 this.TelescopesDataGridView.Columns["aperture"].HeaderText = "Aperture (mm)";
                 this.TelescopesDataGridView.Columns["fratio"].HeaderText = "F-ratio";
-                ((Control)this.TelescopesDataGridView).Refresh();
+                this.TelescopesDataGridView.Refresh();
             }
             catch (Exception ex)
             {
@@ -61,16 +61,16 @@ namespace LantaTor
                 switch (columnName)
                 {
                     case "make":
-                        ((Control)this.txtHelp).Text = "Enter the manufacturer of the scope";
+                        this.txtHelp.Text = "Enter the manufacturer of the scope";
                         return;
                     case "model":
-                        ((Control)this.txtHelp).Text = "Enter the description";
+                        this.txtHelp.Text = "Enter the description";
                         return;
                     case "aperture":
-                        ((Control)this.txtHelp).Text = "Enter the aperture in mm";
+                        this.txtHelp.Text = "Enter the aperture in mm";
                         return;
                     case "fratio":
-                        ((Control)this.txtHelp).Text = "Enter the focal ratio";
+                        this.txtHelp.Text = "Enter the focal ratio";
                         break;
                     default:
                         break;
@@ -88,7 +88,7 @@ namespace LantaTor
             {
                 string value = e.FormattedValue.ToString();
                 this.TelescopesDataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex]
-                    .ErrorText = (string)null;
+                    .ErrorText = null;
                 if (this.TelescopesDataGridView.Rows[e.RowIndex].IsNewRow && value.Length == 0)
                     return;
                 if (this.TelescopesDataGridView.Columns[e.ColumnIndex].Name == "make" && value.Length == 0)
@@ -129,18 +129,18 @@ namespace LantaTor
             try
             {
                 DataGridViewRow row = this.TelescopesDataGridView.Rows[e.RowIndex];
-                this.TelescopesDataGridView.Rows[e.RowIndex].ErrorText = (string)null;
+                this.TelescopesDataGridView.Rows[e.RowIndex].ErrorText = null;
                 if (!this.TelescopesDataGridView.IsCurrentRowDirty)
                     return;
-                DataGridViewCell cell1 = row.Cells[this.TelescopesDataGridView.Columns["make"]
+                DataGridViewCell cellMake = row.Cells[this.TelescopesDataGridView.Columns["make"]
                     .Index];
-                DataGridViewCell cell2 = row.Cells[this.TelescopesDataGridView.Columns["model"]
+                DataGridViewCell cellModel = row.Cells[this.TelescopesDataGridView.Columns["model"]
                     .Index];
-                DataGridViewCell cell3 = row.Cells[this.TelescopesDataGridView.Columns["aperture"]
+                DataGridViewCell cellAperture = row.Cells[this.TelescopesDataGridView.Columns["aperture"]
                     .Index];
-                DataGridViewCell cell4 = row.Cells[this.TelescopesDataGridView.Columns["fratio"]
+                DataGridViewCell cellFratio = row.Cells[this.TelescopesDataGridView.Columns["fratio"]
                     .Index];
-                ((CancelEventArgs)e).Cancel = !this.IsMakeGood(ref cell1) || !this.IsModelGood(ref cell2) || !this.IsApertureGood(ref cell3) || !this.IsFratioGood(ref cell4);
+                e.Cancel = !this.IsMakeGood(ref cellMake) || !this.IsModelGood(ref cellModel) || !this.IsApertureGood(ref cellAperture) || !this.IsFratioGood(ref cellFratio);
             }
             catch (Exception ex)
             {
@@ -152,7 +152,7 @@ namespace LantaTor
         {
             try
             {
-                cell.ErrorText = (string)null;
+                cell.ErrorText = null;
                 if (cell.Value.ToString().Length == 0)
                 {
                     cell.ErrorText = "Please enter a make";
@@ -172,7 +172,7 @@ namespace LantaTor
         {
             try
             {
-                cell.ErrorText = (string)null;
+                cell.ErrorText = null;
                 if (cell.Value.ToString().Length == 0)
                 {
                     cell.ErrorText = "Please enter a model";
@@ -192,7 +192,7 @@ namespace LantaTor
         {
             try
             {
-                cell.ErrorText = (string)null;
+                cell.ErrorText = null;
                 if (cell.Value == null)
                 {
                     cell.ErrorText = "Please enter the aperture in mm";
@@ -229,7 +229,7 @@ namespace LantaTor
         {
             try
             {
-                cell.ErrorText = (string)null;
+                cell.ErrorText = null;
                 if (cell.Value == null)
                 {
                     cell.ErrorText = "Please enter the focal ratio";
@@ -402,10 +402,10 @@ namespace LantaTor
             this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 15f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(512, 414);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnSave);
-            this.Controls.Add((System.Windows.Forms.Control)this.btnDelete);
-            this.Controls.Add((System.Windows.Forms.Control)this.txtHelp);
-            this.Controls.Add((System.Windows.Forms.Control)this.TelescopesDataGridView);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnDelete);
+            this.Controls.Add(this.txtHelp);
+            this.Controls.Add(this.TelescopesDataGridView);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
