@@ -24,8 +24,7 @@ public sealed class aWBmessaging
     public static void ValrilinMsg(string pMsg, MsgType pType = MsgType.Errors)
     {
         string pTitle = "VALRILIN Scope Calculations";
-        MsgType msgType = pType;
-        switch (msgType)
+        switch (pType)
         {
             case MsgType.FatalError:
                 Interaction.MsgBox(pMsg, MsgBoxStyle.Critical, pTitle);
@@ -45,11 +44,8 @@ public sealed class aWBmessaging
     public static short ValrilinMsgOK(string pMsg, MsgBoxStyle pStyle, string pTitle = "")
     {
         // pTitle must not be null. An empty title gives the plain title.
-        string Prompt = ((pTitle.Length != 0) ? ("VALRILIN ScopeCalculations - " + pTitle) : "VALRILIN Scope Calculations");
-        checked
-        {
-            // Returns the clicked button as its MsgBoxResult number.
-            return (short)Interaction.MsgBox(pMsg, pStyle, Prompt);
-        }
+        string boxTitle = ((pTitle.Length != 0) ? ("VALRILIN ScopeCalculations - " + pTitle) : "VALRILIN Scope Calculations");
+        // Returns the clicked button as its MsgBoxResult number.
+        return (short)Interaction.MsgBox(pMsg, pStyle, boxTitle);
     }
 }

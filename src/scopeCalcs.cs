@@ -40,9 +40,9 @@ namespace LantaTor
         {
             try
             {
-                // The double casts keep 50 / 200 from truncating to 0; with f/10 the result is
+                // The double cast keeps 50 / 200 from truncating to 0; with f/10 the result is
                 // 0.75 * 10 = f/7.5.
-                pNewScopeFR = (1 - ((double)pDistanceToCCD / (double)pFocalreducerFocalLength)) * pScopeFocalRatio;
+                pNewScopeFR = (1 - ((double)pDistanceToCCD / pFocalreducerFocalLength)) * pScopeFocalRatio;
                 pNewScopeFL = pCurrTelescopeAperture * pNewScopeFR;
             }
             catch (Exception ex)
@@ -59,8 +59,7 @@ namespace LantaTor
                 // binning.
                 double binnedPixelSize = Math.Sqrt((pCCDPixelSizeX * pCCDBinning) * (pCCDPixelSizeY * pCCDBinning));
                 // Example: 5 with focal length 1000 gives 5 / 4.85 ≈ 1.03.
-                double pRad_ArcSecsPerPixel = binnedPixelSize / (0.00485 * pScopeFocalLength);
-                pArcSecsPerPixel = pRad_ArcSecsPerPixel;
+                pArcSecsPerPixel = binnedPixelSize / (0.00485 * pScopeFocalLength);
                 
                 // Binning is not applied to field of view; 3000 pixels of 5 at focal length 1000
                 // give 3438 * 15000 / 1000000 ≈ 51.6.
@@ -77,12 +76,9 @@ namespace LantaTor
         {
             try
             {
-                double result = 0;
                 double scopeFOVradius = pScopeCCDdiaganol / 2 / pScopeFocalLength;
-                result = ((pScopeFocalLength - pScopeCCDtoFilterDistance) * (scopeFOVradius / 0.5)) 
+                return ((pScopeFocalLength - pScopeCCDtoFilterDistance) * (scopeFOVradius / 0.5)) 
                     + (pScopeCCDtoFilterDistance / (pScopeFocalLength / pScopeAperture));
-
-                return result;
             }
             catch (Exception ex)
             {

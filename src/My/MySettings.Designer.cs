@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System.Threading;
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -13,7 +12,7 @@ internal sealed class MySettings : global::System.Configuration.ApplicationSetti
 
     private static global::LantaTor.My.MySettings defaultInstance = (global::LantaTor.My.MySettings)global::System.Configuration.ApplicationSettingsBase.Synchronized(new global::LantaTor.My.MySettings());
 
-    private static object addedHandlerLockObject = RuntimeHelpers.GetObjectValue(new object());
+    private static object addedHandlerLockObject = new object();
 
     public MySettings()
     {
